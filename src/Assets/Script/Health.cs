@@ -1,0 +1,93 @@
+using UnityEngine;
+
+public class Health : MonoBehaviour {
+
+	public int goldCollection;
+	public int playerLife;
+	Vector3 orgPos;
+
+	GameObject lifeText;
+	UnityEngine.UI.Text t1;
+
+	GameObject coinText;
+	UnityEngine.UI.Text t2;
+
+	int level;
+
+	public AudioSource coinSound;
+
+	
+	// Use this for initialization
+	void Start () {
+		
+		goldCollection = 0;
+		playerLife = 5;
+		orgPos = transform.position;
+
+		lifeText = GameObject.FindGameObjectWithTag ("TextLife");
+		t1 = lifeText.GetComponent<UnityEngine.UI.Text>();
+
+		coinText = GameObject.FindGameObjectWithTag ("TextCoin");
+		t2 = coinText.GetComponent<UnityEngine.UI.Text>();
+
+		level = Application.loadedLevel;
+
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		t1.text = playerLife.ToString ();
+		t2.text = goldCollection.ToString ();
+	}
+
+	void OnTriggerEnter(Collider col){
+
+		if(col.gameObject.tag == "Dead"){
+			if(playerLife > 1){
+				playerLife--;
+				
+				print("hit "+col.gameObject.name);
+				gameObject.transform.position = orgPos;
+				gameObject.rigidbody.AddForce(Vector3.zero);
+				
+			}else{
+				print("GameOver");
+				Application.LoadLevel(0);
+				
+			}
+		}
+
+		if(col.gameObject.tag == "Enemy" || col.gameObject.tag == "BossBullet"){
+			if(playerLife > 1){
+				playerLife--;
+
+				print("hit "+col.gameObject.name);
+				gameObject.transform.position = orgPos;
+				gameObject.rigidbody.AddForce(Vector3.zero);
+				
+			}else{
+				print("GameOver");
+				Application.LoadLevel(0);
+
+			}
+		}
+
+		if(col.gameObject.tag == "Gold"){
+			if(goldCollection < 50){
+				goldCollection ++;
+				print("get 1 gold ");
+				coinSound.Play();
+			}else{
+				playerLife ++;
+				goldCollection = 0;
+				print("get 1 life ");
+			}
+			
+			Destroy(col.gameObject);
+		}
+
+
+		
+	}
+}
