@@ -49,7 +49,7 @@ public class Health : MonoBehaviour {
 				
 				print("hit "+col.gameObject.name);
 				gameObject.transform.position = orgPos;
-				gameObject.rigidbody.AddForce(Vector3.zero);
+				gameObject.rigidbody.velocity = Vector3.zero;
 				
 			}else{
 				print("GameOver");
@@ -64,7 +64,7 @@ public class Health : MonoBehaviour {
 
 				print("hit "+col.gameObject.name);
 				gameObject.transform.position = orgPos;
-				gameObject.rigidbody.AddForce(Vector3.zero);
+				gameObject.rigidbody.velocity = Vector3.zero;
 				
 			}else{
 				print("GameOver");

@@ -22,7 +22,9 @@ public class PlayerController : MonoBehaviour {
 
 	void FixedUpdate () {
 		move (HInput);
-		
+	}
+
+	void Update () {
 		if(isGround && Input.GetKeyDown(KeyCode.UpArrow)){
 			jump();
 		}
@@ -43,7 +45,7 @@ public class PlayerController : MonoBehaviour {
 	}
 	
 	void OnCollisionExit(Collision colInfo){
-		if(colInfo.gameObject.tag == "Moving"){
+		if(colInfo.gameObject.tag == "Moving" || colInfo.gameObject.tag == "Ground"){
 			isGround = false;
 			gameObject.transform.parent = null;
 		}
