@@ -108,13 +108,13 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum ForceMode { Force, Impulse }
+	public enum ForceMode { Impulse }
 
 	public class Rigidbody : Component {
 		public Vector3 velocity;
 
-		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) {
-			velocity = velocity + (mode == ForceMode.Impulse ? force : force * Time.deltaTime);
+		public void AddForce(Vector3 force, ForceMode mode) {
+			velocity = velocity + force;
 		}
 
 		public void AddForce(float x, float y, float z, ForceMode mode) {
