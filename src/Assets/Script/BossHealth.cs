@@ -29,7 +29,7 @@ public class BossHealth : MonoBehaviour {
 				bossHealthPoint -= 10;
 			}else{
 				BGM.Stop ();
-				GameObject blood = Instantiate (killed, gameObject.transform.position, transform.rotation) as GameObject;
+				Instantiate (killed, gameObject.transform.position, transform.rotation);
 				Ending.SetBool ("open",true);
 				winSound.Play ();
 				print("enemy destroyed");

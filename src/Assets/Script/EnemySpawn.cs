@@ -52,7 +52,7 @@ public class EnemySpawn : MonoBehaviour {
 			
 			coins.SetActive(false);
 
-			GameObject enem1 = Instantiate (enemy1, gameObject.transform.position, transform.rotation) as GameObject;
+			Instantiate (enemy1, gameObject.transform.position, transform.rotation);
 
 			total++;
 
