@@ -4,18 +4,18 @@ public class ChildCounting : MonoBehaviour {
 
 	public int startingEnemies;
 	GameObject enemyText;
-	UnityEngine.UI.Text t3;
+	UnityEngine.UI.Text enemyLabel;
 
 	// Use this for initialization
 	void Start () {
 		startingEnemies = transform.childCount;
 		enemyText = GameObject.FindGameObjectWithTag ("TextEnemy");
-		t3 = enemyText.GetComponent<UnityEngine.UI.Text>();
+		enemyLabel = enemyText.GetComponent<UnityEngine.UI.Text>();
 	}
 
 	// Update is called once per frame
 	void Update () {
 		int diff = startingEnemies - transform.childCount;
-		t3.text = diff.ToString ();
+		enemyLabel.text = diff.ToString ();
 	}
 }

@@ -7,10 +7,10 @@ public class Health : MonoBehaviour {
 	Vector3 orgPos;
 
 	GameObject lifeText;
-	UnityEngine.UI.Text t1;
+	UnityEngine.UI.Text lifeLabel;
 
 	GameObject coinText;
-	UnityEngine.UI.Text t2;
+	UnityEngine.UI.Text coinLabel;
 
 	int level;
 
@@ -25,10 +25,10 @@ public class Health : MonoBehaviour {
 		orgPos = transform.position;
 
 		lifeText = GameObject.FindGameObjectWithTag ("TextLife");
-		t1 = lifeText.GetComponent<UnityEngine.UI.Text>();
+		lifeLabel = lifeText.GetComponent<UnityEngine.UI.Text>();
 
 		coinText = GameObject.FindGameObjectWithTag ("TextCoin");
-		t2 = coinText.GetComponent<UnityEngine.UI.Text>();
+		coinLabel = coinText.GetComponent<UnityEngine.UI.Text>();
 
 		level = Application.loadedLevel;
 
@@ -37,8 +37,8 @@ public class Health : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		t1.text = playerLife.ToString ();
-		t2.text = goldCollection.ToString ();
+		lifeLabel.text = playerLife.ToString ();
+		coinLabel.text = goldCollection.ToString ();
 	}
 
 	void OnTriggerEnter(Collider col){
